@@ -1,0 +1,130 @@
+using System;
+using System.Collections.Generic;
+using System.Linq;
+
+using System.Data.OleDb;
+using System.Data;
+using LNADA.Entidades;
+
+
+namespace LNADA.DA.Access
+{
+    public class DJCPDA
+    {
+        string _connection = null;
+        public DJCPDA()
+        {
+            this._connection = Access.LeerDataAccess.Connection;
+        }
+
+        /// <summary>
+        /// Rebuilds DJCP as an empty single-column table; any rows it held are lost.
+        /// </summary>
+        public void eliminarYcrearTablaDJCP()
+        {
+            try
+            {
+                using (OleDbConnection cn = new OleDbConnection(this._connection))
+                {
+                    cn.Open();
+                    // The existence check opens its own second connection while this one is
+                    // already open.
+                    if(ExisteTablaDJCP())
+                    {
+                        using (OleDbCommand cmd = new OleDbCommand())
+                        {
+                            cmd.Connection = cn;
+                            // Runs only when the check saw at least one row. If DJCP exists but is
+                            // empty, the check returns false, the drop is skipped, and the CREATE
+                            // below fails on the existing table; that error is only passed to
+                            // Utils.setError.
+                            cmd.CommandText = "DROP TABLE DJCP";
+                            cmd.CommandType = CommandType.Text;
+                            cmd.ExecuteNonQuery();
+                        }
+                    }
+
+                    using (OleDbCommand cmd = new OleDbCommand())
+                    {
+                        cmd.Connection = cn;
+                        cmd.CommandText = "CREATE TABLE [DJCP] (NCM varchar(15))";
+                        cmd.CommandType = CommandType.Text;
+                        cmd.ExecuteNonQuery();
+                    }
+                }                
+            }
+            catch(Exception ex)
+            {
+                Utils.setError(ex, "Dropear y crear tabla djcp FALLO.");
+            }
+        }
+
+        /// <summary>
+        /// Returns true only when DJCP exists and has at least one row. A missing table throws, is
+        /// reported through Utils.setError and yields false, so a normal first run still logs an
+        /// error.
+        /// </summary>
+        private bool ExisteTablaDJCP()
+        {
+            OleDbDataReader rs = null;
+            
+            try
+            {
+                using (OleDbConnection connection = new OleDbConnection(this._connection))
+                {
+                    connection.Open();
+                    using (OleDbCommand cmd = new OleDbCommand())
+                   {
+                        cmd.Connection = connection;
+                        cmd.CommandText = "Select * from DJCP";
+                        rs = cmd.ExecuteReader();
+                        if (rs.Read())
+                        {
+                            return true;
+                        }
+                        return false;
+                    }
+                }
+            }
+            catch (Exception ex)
+            {
+                Utils.setError(ex, "Error al intentar consultar la tabla DJCP");
+                return false;
+            }
+            
+        }
+
+        /// <summary>
+        /// Inserts one row per entry on a single open connection, with no transaction, so rows
+        /// written before a failure stay in the table. Exceptions are not caught here and reach the
+        /// caller.
+        /// </summary>
+        public void insertar_NCM_DJCP(List<DJCP> Posiciones, ref System.Windows.Forms.ProgressBar pgb, ref System.Windows.Forms.Label dumping_insertados)
+        {
+            int contador = 0;
+            using (OleDbConnection connection = new OleDbConnection(Access.LeerDataAccess.Connection))
+            {
+                using (OleDbCommand cmd = new OleDbCommand())
+                {
+                    connection.Open();
+                    cmd.Connection = connection;
+                    cmd.CommandType = CommandType.Text;
+                    cmd.CommandText = "Insert Into DJCP (NCM) VALUES (@Posicion)";
+                    foreach (DJCP dj in Posiciones)
+                    {
+                        // The command is reused, so its parameters are cleared each time. OLE DB
+                        // binds them by position, not by the @ name.
+                        cmd.Parameters.Clear();
+                        cmd.Parameters.AddWithValue("@Posicion", dj.Posicion);
+                        cmd.ExecuteNonQuery();
+                        // The progress bar and label are updated on every row from the calling
+                        // thread, so this must run on the UI thread.
+                        pgb.Increment(1);
+                        contador++;
+                        dumping_insertados.Text = contador.ToString() + " Posiciones cargadas";
+                    }
+                }
+            }
+        }
+    }
+}
