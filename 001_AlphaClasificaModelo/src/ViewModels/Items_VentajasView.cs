@@ -1,5 +1,3 @@
-using Alpha.Clasifica.Modelo.Models.XMLClasses;
-
 namespace Alpha.Clasifica.Modelo.ViewModels
 {
     /// <summary>

@@ -1,0 +1,6 @@
+namespace Modelo.ViewModels
+{
+    public class IVAView
+    {
+    }
+}

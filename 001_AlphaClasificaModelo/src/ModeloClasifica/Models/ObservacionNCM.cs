@@ -1,0 +1,6 @@
+namespace ModeloClasifica.Models
+{
+    public class ObservacionNCM
+    {
+    }
+}

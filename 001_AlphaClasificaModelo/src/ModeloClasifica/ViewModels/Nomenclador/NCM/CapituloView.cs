@@ -1,0 +1,6 @@
+namespace ModeloClasifica.ViewModels.Nomenclador.NCM
+{
+    public class CapituloView
+    {
+    }
+}

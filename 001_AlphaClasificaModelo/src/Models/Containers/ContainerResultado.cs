@@ -1,0 +1,6 @@
+namespace Alpha.Clasifica.Modelo.Models.Containers
+{
+    public class ContainerResultado
+    {
+    }
+}

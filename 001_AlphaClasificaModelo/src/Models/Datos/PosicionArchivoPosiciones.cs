@@ -1,0 +1,6 @@
+namespace Alpha.Clasifica.Modelo.Models.Datos
+{
+    public class PosicionArchivoPosiciones
+    {
+    }
+}

@@ -1,0 +1,6 @@
+namespace Alpha.Clasifica.Modelo.Models.Nomenclador.ProductosQuimicos
+{
+    public class ProductoQuimico
+    {
+    }
+}

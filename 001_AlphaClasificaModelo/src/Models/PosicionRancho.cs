@@ -1,0 +1,6 @@
+namespace Alpha.Clasifica.Modelo.Models
+{
+    public class PosicionRancho
+    {
+    }
+}

@@ -1,0 +1,7 @@
+namespace Alpha.Clasifica.Modelo.Models
+{
+    public class UnidadMedida
+    {
+        public string Nombre { get; set; }
+    }
+}

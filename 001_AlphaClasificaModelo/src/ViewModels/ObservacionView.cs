@@ -1,0 +1,6 @@
+namespace Alpha.Clasifica.Modelo.ViewModels
+{
+    public class ObservacionView
+    {
+    }
+}
