@@ -4,7 +4,7 @@ using LNADA.Entidades;
 using System.Data.SqlClient;
 using System.Data;
 
-namespace LNADA.DA.SQlServer
+namespace LNADA.DA.SQLServer
 {
     /// <summary>
     /// Keeps the date the licence data was loaded and the date the catalogues were refreshed in

@@ -1,0 +1,7 @@
+namespace LNADA.Entidades
+{
+    public class DJCP
+    {
+        public string Posicion { get; set; }
+    }
+}

@@ -1,0 +1,7 @@
+namespace LNADA.Entidades
+{
+    public class Dumping
+    {
+        public string Posicion { get; set; }
+    }
+}
