@@ -11,7 +11,7 @@ namespace LNADA
         /// </summary>
         public static void setError(Exception ex, string mensaje)
         {
-            string linea = DateTime.Now.ToString("yyyy-MM-dd HH:mm:ss") + " " + mensaje + " " + ex.Message.Replace("\r", "").Replace("\n", " ");
+            string linea = DateTime.Now.ToString("yyyy-MM-dd HH:mm:ss") + " " + mensaje + ": " + ex.Message.Replace("\r", "").Replace("\n", " ");
             File.AppendAllText(Path.Combine(AppDomain.CurrentDomain.BaseDirectory, "LNADA.log"), linea + Environment.NewLine);
         }
     }
