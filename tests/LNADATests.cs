@@ -162,15 +162,14 @@ namespace Tests
         public void PosicionesRes5_Access()
         {
             Access.SYDELIAPosicionesRes5DA da = new Access.SYDELIAPosicionesRes5DA();
+            // Antes de la primera carga no hay tabla: null.
+            Assert.Null(da.LoadAllSydeliaPosicionesRes5());
             da.CargarSydeliaPosicionesRes5(Res5("8471.30.12;II", "0101.21.00;I"), ref pgb, ref lbl);
-            Assert.Equal(new[] { "8471.30.12|II|0", "0101.21.00|I|0" }, Filas(AccessDB, "select * from SYDELIAPosicionesRes5"));
             AssertProgreso(2, "2 Posiciones cargadas");
 
-            // Lee lnaposicionesres5, tabla de la base del usuario.
-            Assert.Null(da.LoadAllSydeliaPosicionesRes5());
-            Ejecutar(AccessDB, "create table lnaposicionesres5 (posicion varchar(100), anexo varchar(100), comodin int); insert into lnaposicionesres5 values ('8471.30.12', 'II', 1)");
-            System.Data.DataRow fila = (System.Data.DataRow)Assert.Single(da.LoadAllSydeliaPosicionesRes5().Rows);
-            Assert.Equal(new object[] { "8471.30.12", "II", 1 }, new[] { fila["posicion"], fila["anexo"], Convert.ToInt32(fila["comodin"]) });
+            // Lee las filas que cargó.
+            List<System.Data.DataRow> filas = new List<System.Data.DataRow>(da.LoadAllSydeliaPosicionesRes5().Select());
+            Assert.Equal(new[] { "8471.30.12|II|0", "0101.21.00|I|0" }, filas.ConvertAll(f => string.Join("|", f.ItemArray)));
         }
 
         [Fact]
@@ -213,7 +212,7 @@ namespace Tests
             Assert.Equal(new DateTime(2026, 12, 10), Convert.ToDateTime(Filas(SQLServerDB, "select fechaCatalogos from LNAPIFECHADEDATOS")[0]));
         }
 
-        const string Catarticulos = "create table catarticulos (idarticulo int, ncm varchar(15), TIENELNA int); insert into catarticulos values (1, '8471.30.12', 0), (2, '0101.21.00', 0)";
+        const string Catarticulos = "create table catarticulos (idarticulo int, ncm varchar(15)); insert into catarticulos values (1, '8471.30.12'), (2, '0101.21.00')";
 
         [Fact]
         public void Catarticulos_Access()
@@ -232,10 +231,10 @@ namespace Tests
 
             ProgressBar barra = new ProgressBar();
             Label etiqueta = new Label();
-            da.actualizarSYDELIACatarticulos(new List<Catarticulos> { new Catarticulos { IdArticulo = 1, TieneSYDELIA = 1 } }, ref barra, ref etiqueta);
-            Assert.Equal(new[] { "1|1", "2|0" }, Filas(AccessDB, "select idarticulo, TIENELNA from catarticulos"));
-            Assert.Equal(1, barra.Value);
-            Assert.Equal("1 Registros actualizados", etiqueta.Text);
+            da.actualizarSYDELIACatarticulos(new List<Catarticulos> { new Catarticulos { IdArticulo = 1, TieneSYDELIA = 0 }, new Catarticulos { IdArticulo = 2, TieneSYDELIA = 1 } }, ref barra, ref etiqueta);
+            Assert.Equal(new[] { "1|0", "2|1" }, Filas(AccessDB, "select idarticulo, tieneSYDELIA from catarticulos"));
+            Assert.Equal(2, barra.Value);
+            Assert.Equal("2 Registros actualizados", etiqueta.Text);
         }
 
         [Fact]

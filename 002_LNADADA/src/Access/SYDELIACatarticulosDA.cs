@@ -262,10 +262,10 @@ namespace LNADA.DA.Access
                         {
                             cmd.Connection = connection;
                             cmd.CommandType = CommandType.Text;
-                            cmd.CommandText = "UPDATE CATARTICULOS SET TIENELNA=@TIENELNA WHERE IDARTICULO=@IDARTICULO";
-                            // The parameters must stay in SQL order, TIENELNA then IDARTICULO,
+                            cmd.CommandText = "UPDATE CATARTICULOS SET TIENESYDELIA=@TIENESYDELIA WHERE IDARTICULO=@IDARTICULO";
+                            // The parameters must stay in SQL order, TIENESYDELIA then IDARTICULO,
                             // because they bind by position.
-                            cmd.Parameters.AddWithValue("@TIENELNA", catart.TieneSYDELIA);
+                            cmd.Parameters.AddWithValue("@TIENESYDELIA", catart.TieneSYDELIA);
                             cmd.Parameters.AddWithValue("@IDARTICULO", catart.IdArticulo);
                             cmd.ExecuteNonQuery();
                             pgb_RegistrosCatarticulos.Increment(1);
@@ -274,7 +274,7 @@ namespace LNADA.DA.Access
                         }
                         catch (Exception ex)
                         {
-                            Utils.setError(ex, "UPDATE CATARTICULOS SET TIENELNA=@TIENELNA WHERE IDARTICULO=@IDARTICULO");
+                            Utils.setError(ex, "UPDATE CATARTICULOS SET TIENESYDELIA=@TIENESYDELIA WHERE IDARTICULO=@IDARTICULO");
                         }
                     }
                 }

@@ -107,7 +107,7 @@ namespace LNADA.DA.Access
                     com.CommandType = CommandType.Text;
                     // Allows 90 seconds for the read.
                     com.CommandTimeout = 90;
-                    com.CommandText = "select posicion,anexo,comodin from lnaposicionesres5";
+                    com.CommandText = "select posicion,anexo,comodin from SYDELIAPosicionesRes5";
                     com.ExecuteNonQuery();
                     DataTable dt = new DataTable();
                     // The adapter runs the select again to fill the DataTable.
@@ -118,7 +118,7 @@ namespace LNADA.DA.Access
             }
             catch (Exception ex)
             {
-                Utils.setError(ex, "select posicion,anexo,comodin from lnaposicionesres5");
+                Utils.setError(ex, "select posicion,anexo,comodin from SYDELIAPosicionesRes5");
                 // On any error the caller gets null rather than an empty table, so it must check
                 // for null.
                 return null;
