@@ -140,6 +140,9 @@ namespace Tests
             Assert.True(grande.SeSuperponen(chica));
             Assert.True(chica.SeSuperponen(grande));
             Assert.False(grande.SeSuperponen(grande.GetUbicacionDerecha(Carga(0, 0, 0, 10, 10, 10))));
+
+            // Cruzadas: se cortan en el medio sin que ninguna arista quede dentro de la otra.
+            Assert.True(Carga(0, 0, 4, 10, 2, 2).SeSuperponen(Carga(4, 0, 0, 2, 10, 2)));
         }
 
         [Fact]
@@ -150,6 +153,7 @@ namespace Tests
             var portable = tipo.ToPortable();
             Assert.Equal(new object[] { 2, "DIE", "Derecho de importación", 1, "Importación" },
                 new object[] { portable.ID, portable.Nombre, portable.Descripcion, portable.Ambito.ID, portable.Ambito.Nombre });
+            Assert.Null(new TipoArancel { ID = 3 }.ToPortable().Ambito);
 
             Noticia noticia = new Noticia { ID = 4, Titulo = "Nuevo arancel", Texto = "<p>Texto</p>" };
             Assert.Equal("<p>Texto</p>", noticia.ToPortable().Texto);

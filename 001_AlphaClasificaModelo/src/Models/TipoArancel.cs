@@ -22,9 +22,8 @@ namespace Alpha.Clasifica.Modelo.Models
 
         public TipoArancelPortable ToPortable()
         {
-            // AmbitoID is nullable, but a null Ambito throws here. Load or check it before
-            // calling.
-            return new TipoArancelPortable{ID=this.ID,Nombre=this.Nombre,Descripcion=this.Descripcion,Ambito=this.Ambito.ToPortable()};
+            // AmbitoID is nullable: without an Ambito the copy has none.
+            return new TipoArancelPortable{ID=this.ID,Nombre=this.Nombre,Descripcion=this.Descripcion,Ambito=this.Ambito?.ToPortable()};
         }
     }
 }

@@ -238,7 +238,9 @@ namespace Alpha.Clasifica.Modelo.Models.Containers
         /// <summary>
         /// Returns true as soon as any of the eight corners of either load lies inside or on the
         /// other. Both directions are checked because a small load can sit wholly inside a bigger
-        /// one with none of the bigger one's corners inside it.
+        /// one with none of the bigger one's corners inside it. Two loads laid crosswise can cut
+        /// each other with no corner inside the other, so the last check compares their ranges on
+        /// each axis, bounds inclusive as in Toca.
         /// </summary>
         public bool SeSuperponen(CargaResultado Carga)
         {
@@ -303,6 +305,12 @@ namespace Alpha.Clasifica.Modelo.Models.Containers
                 return true;
             }
             else if (Toca(this, Carga.GetAristaSuperior4()))
+            {
+                return true;
+            }
+            else if (Carga.x <= this.x + this.CargaContainer.Ancho && this.x <= Carga.x + Carga.CargaContainer.Ancho &&
+                Carga.y <= this.y + this.CargaContainer.Alto && this.y <= Carga.y + Carga.CargaContainer.Alto &&
+                Carga.z <= this.z + this.CargaContainer.Largo && this.z <= Carga.z + Carga.CargaContainer.Largo)
             {
                 return true;
             }

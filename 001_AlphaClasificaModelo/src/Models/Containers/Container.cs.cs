@@ -83,7 +83,7 @@ namespace Alpha.Clasifica.Modelo.Models.Containers
         public Container()
         {
             this.UnidadMedidaIDVolumen = 4;//Predeterminado Metro Cubico
-            this.UnidadMedidaIDTara = 13; //Predeterminado Centimetro
+            this.UnidadMedidaIDTara = 1; //Predeterminado KG
             this.UnidadMedidaIDPesoMaximoCarga = 1;//Predeterminado KG
             this.UnidadMedidaIDPesoBrutoMaximo = 1;//Predeterminado KG
             this.UnidadMedidaIDAnchoInterior = 13;//Predeterminado Centimetro
