@@ -115,7 +115,7 @@ namespace Stubs
         SqliteCommand Preparar()
         {
             SqliteCommand comando = Connection.Sqlite.CreateCommand();
-            string sql = Dialecto.Traducir(CommandText);
+            string sql = Dialecto.Traducir(CommandText, !Connection.PorPosicion);
             if (Connection.PorPosicion)
             {
                 int posicion = 0;
@@ -174,9 +174,11 @@ namespace Stubs
         /// <summary>
         /// Rewrites by rule the T-SQL and Access forms that SQLite does not run as written.
         /// </summary>
-        internal static string Traducir(string sql)
+        internal static string Traducir(string sql, bool sqlServer)
         {
-            sql = Regex.Replace(sql, @"(\[dbo\]|\bdbo)\.", "", Opciones);
+            // Only SQL Server knows the dbo schema prefix; Access fails on it.
+            if (sqlServer)
+                sql = Regex.Replace(sql, @"(\[dbo\]|\bdbo)\.", "", Opciones);
             sql = Regex.Replace(sql, @"^\s*IF\s+OBJECT_ID\s*\(\s*'[^']*'\s*\)\s+IS\s+NOT\s+NULL\s+DROP\s+TABLE\s+", "DROP TABLE IF EXISTS ", Opciones);
             sql = Regex.Replace(sql, @"\(\s*MAX\s*\)", "", Opciones);
 

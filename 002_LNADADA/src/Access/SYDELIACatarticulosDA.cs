@@ -140,7 +140,7 @@ namespace LNADA.DA.Access
                         using (OleDbCommand cmd = new OleDbCommand())
                         {
                             cmd.Connection = connection;
-                            cmd.CommandText = "ALTER TABLE dbo.LNAPIFECHADEDATOS ADD fechaCatalogos datetime NULL";
+                            cmd.CommandText = "ALTER TABLE LNAPIFECHADEDATOS ADD fechaCatalogos datetime NULL";
                             cmd.CommandType = CommandType.Text;
                             cmd.ExecuteNonQuery();
                         }
@@ -149,7 +149,7 @@ namespace LNADA.DA.Access
             }
             catch(Exception ex)
             {
-                Utils.setError(ex, "ALTER TABLE dbo.LNAPIFECHADEDATOS ADD fechaCatalogos datetime NULL");
+                Utils.setError(ex, "ALTER TABLE LNAPIFECHADEDATOS ADD fechaCatalogos datetime NULL");
             }
         }
 
