@@ -194,6 +194,11 @@ namespace Tests
             Assert.Equal(new DateTime(2026, 12, 14), da.getFechaSYDELIA());
             Assert.Single(Filas(AccessDB, "select * from LNAPIFECHADEDATOS"));
             Assert.Equal(new DateTime(2026, 12, 10), Convert.ToDateTime(Filas(AccessDB, "select fechaCatalogos from LNAPIFECHADEDATOS")[0]));
+
+            // Sin fecha se guarda NULL, y la fila queda.
+            da.retornarFechaSYDELIACatalogos_BD(null);
+            da.retornarFechaSYDELIA_BD(null);
+            Assert.Equal(new[] { "|" }, Filas(AccessDB, "select fecha, fechaCatalogos from LNAPIFECHADEDATOS"));
         }
 
         [Fact]
@@ -210,6 +215,10 @@ namespace Tests
             Assert.True(da.ExisteTablaDeFechas());
             Assert.Equal(new DateTime(2026, 12, 14), da.getFechaSYDELIA());
             Assert.Equal(new DateTime(2026, 12, 10), Convert.ToDateTime(Filas(SQLServerDB, "select fechaCatalogos from LNAPIFECHADEDATOS")[0]));
+
+            // Sin fecha se guarda NULL, y la fila queda.
+            da.retornarFechaSYDELIA_BD(null);
+            Assert.Equal(new[] { "|" }, Filas(SQLServerDB, "select fecha, fechaCatalogos from LNAPIFECHADEDATOS"));
         }
 
         const string Catarticulos = "create table catarticulos (idarticulo int, ncm varchar(15)); insert into catarticulos values (1, '8471.30.12'), (2, '0101.21.00')";

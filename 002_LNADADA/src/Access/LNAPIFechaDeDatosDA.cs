@@ -129,7 +129,7 @@ namespace LNADA.DA.Access
                         cmd.Connection = connection;
                         cmd.CommandText = "update LNAPIFechaDeDatos set fechaCatalogos=@fecha";
                         cmd.CommandType = CommandType.Text;
-                        cmd.Parameters.AddWithValue("@fecha", fecha);
+                        cmd.Parameters.Add(new OleDbParameter("@fecha", OleDbType.Date)).Value = (object)fecha ?? DBNull.Value;
                         cmd.ExecuteNonQuery();
                     }
                 }
@@ -161,10 +161,9 @@ namespace LNADA.DA.Access
 
                     using (OleDbCommand cmd = new OleDbCommand())
                     {
-                        // The parameter is typed as OleDbType.Date. Passing a null fecha here does
-                        // not write a database null; DBNull.Value would be needed for that.
+                        // A null fecha is written as a database null.
                         OleDbParameter param = new OleDbParameter("@fecha", OleDbType.Date);
-                        param.Value = fecha;
+                        param.Value = (object)fecha ?? DBNull.Value;
                         cmd.Connection = connection;
                         cmd.CommandText = "insert into LNAPIFechaDeDatos (fecha) VALUES (@fecha)";
                         cmd.Parameters.Add(param);

@@ -128,8 +128,8 @@ namespace LNADA.DA.SQLServer
                         // stored.
                         com.CommandText = "update LNAPIFechaDeDatos set fechaCatalogos=@fecha";
                         com.CommandType = System.Data.CommandType.Text;
-                        // A null fecha passed through AddWithValue is not turned into DBNull.
-                        com.Parameters.AddWithValue("@fecha", fecha);
+                        // A null fecha is sent as DBNull.
+                        com.Parameters.AddWithValue("@fecha", (object)fecha ?? DBNull.Value);
                         com.ExecuteNonQuery();
                     }
                 }
@@ -161,7 +161,7 @@ namespace LNADA.DA.SQLServer
                     {
                         com.Connection = cn;
                         SqlParameter param = new SqlParameter("@fecha", System.Data.SqlDbType.DateTime);
-                        param.Value = fecha;
+                        param.Value = (object)fecha ?? DBNull.Value;
                         // The new row leaves fechaCatalogos null, so call
                         // retornarFechaSYDELIACatalogos_BD after this method.
                         com.CommandText = "insert into LNAPIFechaDeDatos (fecha) VALUES (@fecha)";
