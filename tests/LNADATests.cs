@@ -170,6 +170,11 @@ namespace Tests
             // Lee las filas que cargó.
             List<System.Data.DataRow> filas = new List<System.Data.DataRow>(da.LoadAllSydeliaPosicionesRes5().Select());
             Assert.Equal(new[] { "8471.30.12|II|0", "0101.21.00|I|0" }, filas.ConvertAll(f => string.Join("|", f.ItemArray)));
+
+            // Una fila que no entra (sin anexo) llega al que llama: la carga no queda como completa.
+            List<SYDELIAPosicionesRes5> conFalla = Res5("7318.15.00;III");
+            conFalla.Insert(0, new SYDELIAPosicionesRes5 { Posicion = "8471.30.12" });
+            Assert.ThrowsAny<Exception>(() => da.CargarSydeliaPosicionesRes5(conFalla, ref pgb, ref lbl));
         }
 
         [Fact]

@@ -157,7 +157,8 @@ namespace LNADA.DA.Access
                 }
                 catch (Exception)
                 {
-
+                    // A failed row stops the load, and the caller must learn of it.
+                    throw;
                 }
             }
         }
