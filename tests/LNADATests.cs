@@ -113,16 +113,16 @@ namespace Tests
         }
 
         [Fact]
-        public void Access_RecrearTablaExistenteVaciaFallaEnCreateYLoRegistra()
+        public void Access_RecrearTablaExistenteVacia()
         {
             // La primera vez la tabla falta: la consulta de existencia lo registra y la crea.
             new Access.DJCPDA().eliminarYcrearTablaDJCP();
             Assert.Contains("Error al intentar consultar la tabla DJCP", LeerLog());
             Assert.DoesNotContain("FALLO", LeerLog());
 
-            // Vacía cuenta como inexistente: no se elimina y el CREATE falla.
+            // Vacía también existe: se elimina y se crea otra vez.
             new Access.DJCPDA().eliminarYcrearTablaDJCP();
-            Assert.Contains("Dropear y crear tabla djcp FALLO.", LeerLog());
+            Assert.DoesNotContain("FALLO", LeerLog());
         }
 
         [Fact]

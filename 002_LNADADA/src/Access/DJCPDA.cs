@@ -34,10 +34,7 @@ namespace LNADA.DA.Access
                         using (OleDbCommand cmd = new OleDbCommand())
                         {
                             cmd.Connection = cn;
-                            // Runs only when the check saw at least one row. If DJCP exists but is
-                            // empty, the check returns false, the drop is skipped, and the CREATE
-                            // below fails on the existing table; that error is only passed to
-                            // Utils.setError.
+                            // Runs whenever DJCP exists, empty or not.
                             cmd.CommandText = "DROP TABLE DJCP";
                             cmd.CommandType = CommandType.Text;
                             cmd.ExecuteNonQuery();
@@ -60,7 +57,7 @@ namespace LNADA.DA.Access
         }
 
         /// <summary>
-        /// Returns true only when DJCP exists and has at least one row. A missing table throws, is
+        /// Returns true when DJCP exists, even with no rows. A missing table throws, is
         /// reported through Utils.setError and yields false, so a normal first run still logs an
         /// error.
         /// </summary>
@@ -78,11 +75,7 @@ namespace LNADA.DA.Access
                         cmd.Connection = connection;
                         cmd.CommandText = "Select * from DJCP";
                         rs = cmd.ExecuteReader();
-                        if (rs.Read())
-                        {
-                            return true;
-                        }
-                        return false;
+                        return true;
                     }
                 }
             }

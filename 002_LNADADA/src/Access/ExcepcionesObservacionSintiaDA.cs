@@ -26,9 +26,6 @@ namespace LNADA.DA.Access
                 using (OleDbConnection connection = new OleDbConnection(this._connection))
                 {
                     connection.Open();
-                    // The check below reports false for a table that exists but has no rows. In
-                    // that case the drop is skipped and the CREATE fails on the existing table,
-                    // with the error only passed to Utils.setError.
                     if (TABLAExcepcionesObservacionSintia())
                     {
                         using (OleDbCommand cmd = new OleDbCommand())
@@ -59,8 +56,8 @@ namespace LNADA.DA.Access
         }
 
         /// <summary>
-        /// True only when the table exists and holds at least one row; a missing table is reported
-        /// through Utils.setError as well as returning false.
+        /// True when the table exists, even with no rows; a missing table is reported through
+        /// Utils.setError as well as returning false.
         /// </summary>
         private bool TABLAExcepcionesObservacionSintia()
         {
@@ -76,11 +73,7 @@ namespace LNADA.DA.Access
                         cmd.CommandText = "SELECT * FROM ExcepcionesObservacionSintia";
                         cmd.CommandType = CommandType.Text;
                         rs = cmd.ExecuteReader() ;
-                        if (rs.Read())
-                        { 
-                            return true;
-                        }
-                        return false;
+                        return true;
                     }
                 }
             }

@@ -17,7 +17,7 @@ namespace LNADA.DA.Access
 
 
         /// <summary>
-        /// True only when the table has at least one row; a missing table is also logged through
+        /// True when the table answers, even with no rows; a missing table is also logged through
         /// Utils.setError.
         /// </summary>
         private bool ExisteTablaDeFechas()
@@ -33,11 +33,7 @@ namespace LNADA.DA.Access
                         cmd.Connection = connection;
                         cmd.CommandText = "Select * from LNAPIFECHADEDATOS";
                         rs = cmd.ExecuteReader();
-                        if (rs.Read())
-                        {
-                            return true;
-                        }
-                        return false;
+                        return true;
                     }
                 }
             }
@@ -52,8 +48,6 @@ namespace LNADA.DA.Access
         {
             try
             {
-                // An existing but empty table counts as missing, so the CREATE is attempted and
-                // fails. That error is only logged.
                 if (!ExisteTablaDeFechas())
                 {
                     using (OleDbConnection connection = new OleDbConnection(this._connection))

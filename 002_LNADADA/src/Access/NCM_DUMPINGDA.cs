@@ -25,9 +25,7 @@ namespace LNADA.DA.Access
                 using (OleDbConnection cn = new OleDbConnection(_connection))
                 {
                     cn.Open();
-                    // The existence check opens its own connection, and it reports false for an
-                    // empty table, so the drop is skipped and CREATE then fails on the existing
-                    // table; that error goes to Utils.setError.
+                    // The existence check opens its own connection.
                     if (ExisteTablaNCM_DUMPING())
                     {
                         using (OleDbCommand com = new OleDbCommand())
@@ -55,7 +53,7 @@ namespace LNADA.DA.Access
         }
 
         /// <summary>
-        /// True only when the table exists and has at least one row.
+        /// True when the table exists, even with no rows.
         /// </summary>
         bool ExisteTablaNCM_DUMPING()
         {
@@ -70,11 +68,7 @@ namespace LNADA.DA.Access
                         com.Connection = cn;
                         com.CommandText = "Select * from NCM_DUMPING";
                         drd = com.ExecuteReader();
-                        if (drd.Read())
-                        {
-                            return true;
-                        }
-                        return false;
+                        return true;
                     }
                 }
             }

@@ -18,8 +18,8 @@ namespace LNADA.DA.Access
         }
 
         /// <summary>
-        /// True only when all three SYDELIA columns exist and catarticulos holds at least one row. A
-        /// missing column throws, is reported through Utils.setError and yields false.
+        /// True when all three SYDELIA columns exist, even with no rows. A missing column throws,
+        /// is reported through Utils.setError and yields false.
         /// </summary>
         private bool TienecolumnasLNAcatarticulos()
         {
@@ -35,11 +35,7 @@ namespace LNADA.DA.Access
                         cmd.CommandText = "SELECT tieneSYDELIA,anexoSYDELIA,anexoLNAanterior FROM catarticulos";
                         cmd.CommandType = CommandType.Text;
                         rs = cmd.ExecuteReader();
-                        if (rs.Read())
-                        {
-                            return true;
-                        }
-                        return false;
+                        return true;
                     }
                 }
             } 
@@ -51,8 +47,7 @@ namespace LNADA.DA.Access
         }
 
         /// <summary>
-        /// Same rule as above for tieneSYDELIA alone, so an empty catarticulos also counts as having no
-        /// column.
+        /// Same rule as above for tieneSYDELIA alone.
         /// </summary>
         private bool TieneColumnaSYDELIA()
         {
@@ -68,11 +63,7 @@ namespace LNADA.DA.Access
                         cmd.CommandText = "SELECT tieneSYDELIA FROM catarticulos";
                         cmd.CommandType = CommandType.Text;
                         rs = cmd.ExecuteReader();
-                        if (rs.Read())
-                        {
-                            return true;
-                        }
-                        return false;
+                        return true;
                     }
                 }
             }
@@ -91,9 +82,7 @@ namespace LNADA.DA.Access
                 using (OleDbConnection connection = new OleDbConnection(this._connection))
                 {
                     connection.Open();
-                    // The columns are added only when both checks fail. If tieneSYDELIA exists but the
-                    // catalogue is empty, both checks still fail, the ALTER runs again and errors
-                    // on the existing columns.
+                    // The columns are added only when both checks fail.
                     if (!TieneColumnaSYDELIA() && !TienecolumnasLNAcatarticulos())
                     {
                         using (OleDbCommand cmd = new OleDbCommand())

@@ -20,8 +20,8 @@ namespace LNADA.DA.SQLServer
         }
 
         /// <summary>
-        /// A table with no rows gives false just like a missing table, so callers creating the
-        /// table on false will hit a CREATE error when it is empty.
+        /// True when the table answers, even with no rows; a missing table gives false and is
+        /// logged.
         /// </summary>
         public bool ExisteTablaDeFechas()
         {
@@ -36,11 +36,7 @@ namespace LNADA.DA.SQLServer
                         com.Connection = cn;
                         com.CommandText = "Select * from LNAPIFECHADEDATOS";
                         drd = com.ExecuteReader();
-                        if (drd.Read())
-                        {
-                            return true;
-                        }
-                        return false;
+                        return true;
                     }
                 }
             }

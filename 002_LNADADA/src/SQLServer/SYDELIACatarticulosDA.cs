@@ -17,8 +17,8 @@ namespace LNADA.DA.SQLServer
         public SYDELIACatarticulosDA() { _connection = LeerDataAccess.Connection; }
 
         /// <summary>
-        /// True only when the three columns exist and catarticulos has at least one row; a missing
-        /// column shows up as an error and gives false.
+        /// True when the three columns exist, even with no rows; a missing column shows up as an
+        /// error and gives false.
         /// </summary>
         public bool columnasLNAcatarticulos()
         {
@@ -34,11 +34,7 @@ namespace LNADA.DA.SQLServer
                         com.CommandText = "SELECT tieneSYDELIA,anexoSYDELIA,anexoLNAanterior FROM catarticulos";
                         com.CommandType = CommandType.Text;
                         drd = com.ExecuteReader();
-                        if (drd.Read())
-                        {
-                            return true;
-                        }
-                        return false;
+                        return true;
                     }
                 }
             }catch(Exception ex)
