@@ -202,6 +202,7 @@ namespace Tests
 
             // Sin fecha se guarda NULL, y la fila queda.
             da.retornarFechaSYDELIACatalogos_BD(null);
+            Assert.Equal(new[] { "" }, Filas(AccessDB, "select fechaCatalogos from LNAPIFECHADEDATOS"));
             da.retornarFechaSYDELIA_BD(null);
             Assert.Equal(new[] { "|" }, Filas(AccessDB, "select fecha, fechaCatalogos from LNAPIFECHADEDATOS"));
         }
