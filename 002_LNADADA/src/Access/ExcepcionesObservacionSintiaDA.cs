@@ -26,7 +26,7 @@ namespace LNADA.DA.Access
                 using (OleDbConnection connection = new OleDbConnection(this._connection))
                 {
                     connection.Open();
-                    if (TABLAExcepcionesObservacionSintia())
+                    if (ExisteTablaExcepcionesObservacionSintia())
                     {
                         using (OleDbCommand cmd = new OleDbCommand())
                         {
@@ -59,7 +59,7 @@ namespace LNADA.DA.Access
         /// True when the table exists, even with no rows; a missing table is reported through
         /// Utils.setError as well as returning false.
         /// </summary>
-        private bool TABLAExcepcionesObservacionSintia()
+        private bool ExisteTablaExcepcionesObservacionSintia()
         {
             OleDbDataReader rs = null;
             try

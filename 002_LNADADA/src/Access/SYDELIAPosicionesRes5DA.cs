@@ -24,7 +24,7 @@ namespace LNADA.DA.Access
         /// Drops SYDELIAPosicionesRes5 and ignores every error, so a missing table or a failed drop
         /// does not stop the rebuild that follows.
         /// </summary>
-        void IntentaEliminarLnapifechadedatos()
+        void IntentaEliminarSYDELIAPosicionesRes5()
         {
             try
             {
@@ -47,7 +47,7 @@ namespace LNADA.DA.Access
         public void crearTablaSYDELIAPosicionesRes5()
         {
             // The table is always dropped first, so every load starts from an empty table.
-            IntentaEliminarLnapifechadedatos();
+            IntentaEliminarSYDELIAPosicionesRes5();
             using (OleDbConnection cn = new OleDbConnection(_connection))
             {
                 cn.Open();
