@@ -92,7 +92,7 @@ namespace LNADA.DA.Access
         /// written before a failure stay in the table. Exceptions are not caught here and reach the
         /// caller.
         /// </summary>
-        public void insertar_NCM_DJCP(List<DJCP> Posiciones, ref System.Windows.Forms.ProgressBar pgb, ref System.Windows.Forms.Label dumping_insertados)
+        public void insertar_NCM_DJCP(List<DJCP> Posiciones, ref System.Windows.Forms.ProgressBar pgb, ref System.Windows.Forms.Label djcp_insertados)
         {
             int contador = 0;
             using (OleDbConnection connection = new OleDbConnection(Access.LeerDataAccess.Connection))
@@ -114,7 +114,7 @@ namespace LNADA.DA.Access
                         // thread, so this must run on the UI thread.
                         pgb.Increment(1);
                         contador++;
-                        dumping_insertados.Text = contador.ToString() + " Posiciones cargadas";
+                        djcp_insertados.Text = contador.ToString() + " Posiciones cargadas";
                     }
                 }
             }

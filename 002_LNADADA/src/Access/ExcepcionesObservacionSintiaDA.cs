@@ -89,7 +89,7 @@ namespace LNADA.DA.Access
         /// One INSERT per entry on a single connection, with no transaction; rows already written
         /// remain if a later one throws, and the exception reaches the caller.
         /// </summary>
-        public void insertar_ExcepcionesObservacionSintia(List<Excepciones> Posiciones, ref System.Windows.Forms.ProgressBar pgb, ref System.Windows.Forms.Label excepciones_isnertadas)
+        public void insertar_ExcepcionesObservacionSintia(List<Excepciones> Posiciones, ref System.Windows.Forms.ProgressBar pgb, ref System.Windows.Forms.Label excepciones_insertadas)
         {
             int contador = 0;
             using (OleDbConnection connection = new OleDbConnection(Access.LeerDataAccess.Connection))
@@ -113,7 +113,7 @@ namespace LNADA.DA.Access
                         cmd.ExecuteNonQuery();
                         pgb.Increment(1);
                         contador++;
-                        excepciones_isnertadas.Text = contador.ToString() + " Posiciones cargadas"; 
+                        excepciones_insertadas.Text = contador.ToString() + " Posiciones cargadas"; 
                     }
                 }
             }

@@ -58,7 +58,7 @@ namespace LNADA.DA.SQLServer
         /// The table must already exist. There is no catch here, so any error reaches the caller
         /// after the earlier rows are stored.
         /// </summary>
-        public void insertar_ExcepcionesObservacionSintia(List<Excepciones> Posiciones, ref ProgressBar pgb, ref Label excepciones_isnertadas)
+        public void insertar_ExcepcionesObservacionSintia(List<Excepciones> Posiciones, ref ProgressBar pgb, ref Label excepciones_insertadas)
         {
             int excepcionesCargadas = 0;
             using (SqlConnection cn = new SqlConnection(LeerDataAccess.Connection))
@@ -80,7 +80,7 @@ namespace LNADA.DA.SQLServer
                         // row whose insert then fails.
                         pgb.Increment(1);
                         excepcionesCargadas++;
-                        excepciones_isnertadas.Text = excepcionesCargadas.ToString() + " Posiciones cargadas";
+                        excepciones_insertadas.Text = excepcionesCargadas.ToString() + " Posiciones cargadas";
                         com.ExecuteNonQuery();
                     }    
                 }
