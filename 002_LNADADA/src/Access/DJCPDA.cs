@@ -63,8 +63,6 @@ namespace LNADA.DA.Access
         /// </summary>
         private bool ExisteTablaDJCP()
         {
-            OleDbDataReader rs = null;
-            
             try
             {
                 using (OleDbConnection connection = new OleDbConnection(this._connection))
@@ -74,7 +72,7 @@ namespace LNADA.DA.Access
                    {
                         cmd.Connection = connection;
                         cmd.CommandText = "Select * from DJCP";
-                        rs = cmd.ExecuteReader();
+                        cmd.ExecuteReader();
                         return true;
                     }
                 }

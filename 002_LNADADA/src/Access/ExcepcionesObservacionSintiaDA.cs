@@ -61,7 +61,6 @@ namespace LNADA.DA.Access
         /// </summary>
         private bool ExisteTablaExcepcionesObservacionSintia()
         {
-            OleDbDataReader rs = null;
             try
             {
                 using (OleDbConnection connection = new OleDbConnection(this._connection))
@@ -72,7 +71,7 @@ namespace LNADA.DA.Access
                         cmd.Connection = connection;
                         cmd.CommandText = "SELECT * FROM ExcepcionesObservacionSintia";
                         cmd.CommandType = CommandType.Text;
-                        rs = cmd.ExecuteReader() ;
+                        cmd.ExecuteReader();
                         return true;
                     }
                 }

@@ -22,7 +22,6 @@ namespace LNADA.DA.Access
         /// </summary>
         private bool ExisteTablaDeFechas()
         {
-            OleDbDataReader rs = null;
             try
             {
                 using (OleDbConnection connection = new OleDbConnection(this._connection))
@@ -32,7 +31,7 @@ namespace LNADA.DA.Access
                     {
                         cmd.Connection = connection;
                         cmd.CommandText = "Select * from LNAPIFECHADEDATOS";
-                        rs = cmd.ExecuteReader();
+                        cmd.ExecuteReader();
                         return true;
                     }
                 }

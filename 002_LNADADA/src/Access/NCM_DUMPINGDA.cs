@@ -57,7 +57,6 @@ namespace LNADA.DA.Access
         /// </summary>
         bool ExisteTablaNCM_DUMPING()
         {
-            OleDbDataReader drd = null;
             try
             {
                 using (OleDbConnection cn = new OleDbConnection(_connection))
@@ -67,7 +66,7 @@ namespace LNADA.DA.Access
                     {
                         com.Connection = cn;
                         com.CommandText = "Select * from NCM_DUMPING";
-                        drd = com.ExecuteReader();
+                        com.ExecuteReader();
                         return true;
                     }
                 }

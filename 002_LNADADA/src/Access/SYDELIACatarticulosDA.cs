@@ -23,7 +23,6 @@ namespace LNADA.DA.Access
         /// </summary>
         private bool TienecolumnasLNAcatarticulos()
         {
-            OleDbDataReader rs = null;
             try
             {
                 using (OleDbConnection connection = new OleDbConnection(this._connection))
@@ -34,7 +33,7 @@ namespace LNADA.DA.Access
                         cmd.Connection = connection;
                         cmd.CommandText = "SELECT tieneSYDELIA,anexoSYDELIA,anexoLNAanterior FROM catarticulos";
                         cmd.CommandType = CommandType.Text;
-                        rs = cmd.ExecuteReader();
+                        cmd.ExecuteReader();
                         return true;
                     }
                 }
@@ -51,7 +50,6 @@ namespace LNADA.DA.Access
         /// </summary>
         private bool TieneColumnaSYDELIA()
         {
-            OleDbDataReader rs = null;
             try
             {
                 using (OleDbConnection cn = new OleDbConnection(this._connection))
@@ -62,7 +60,7 @@ namespace LNADA.DA.Access
                         cmd.Connection = cn;
                         cmd.CommandText = "SELECT tieneSYDELIA FROM catarticulos";
                         cmd.CommandType = CommandType.Text;
-                        rs = cmd.ExecuteReader();
+                        cmd.ExecuteReader();
                         return true;
                     }
                 }

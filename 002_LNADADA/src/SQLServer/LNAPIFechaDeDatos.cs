@@ -25,7 +25,6 @@ namespace LNADA.DA.SQLServer
         /// </summary>
         public bool ExisteTablaDeFechas()
         {
-            SqlDataReader drd = null;
             try
             {
                 using (SqlConnection cn = new SqlConnection(_connection))
@@ -35,7 +34,7 @@ namespace LNADA.DA.SQLServer
                     {
                         com.Connection = cn;
                         com.CommandText = "Select * from LNAPIFECHADEDATOS";
-                        drd = com.ExecuteReader();
+                        com.ExecuteReader();
                         return true;
                     }
                 }

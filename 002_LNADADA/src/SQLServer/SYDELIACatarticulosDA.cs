@@ -22,7 +22,6 @@ namespace LNADA.DA.SQLServer
         /// </summary>
         public bool columnasLNAcatarticulos()
         {
-            SqlDataReader drd = null;
             try
             {
                 using (SqlConnection cn = new SqlConnection(_connection))
@@ -33,7 +32,7 @@ namespace LNADA.DA.SQLServer
                         com.Connection = cn;
                         com.CommandText = "SELECT tieneSYDELIA,anexoSYDELIA,anexoLNAanterior FROM catarticulos";
                         com.CommandType = CommandType.Text;
-                        drd = com.ExecuteReader();
+                        com.ExecuteReader();
                         return true;
                     }
                 }
