@@ -138,27 +138,19 @@ namespace LNADA.DA.Access
                 com.CommandType = System.Data.CommandType.Text;
                 // comodin is always written as 0 here.
                 com.CommandText = "Insert Into SYDELIAPosicionesRes5 (Posicion, anexo,comodin) Values (@Posicion, @anexo,0)";
-                try
+                foreach (SYDELIAPosicionesRes5 posicion in Posiciones)
                 {
-                    foreach (SYDELIAPosicionesRes5 posicion in Posiciones)
-                    {
-                        // Parameters are cleared per row because the same command is reused for
-                        // every insert.
-                        com.Parameters.Clear();
-                        com.Parameters.AddWithValue("Posicion", posicion.Posicion);
-                        com.Parameters.AddWithValue("anexo", posicion.Anexo);
-                        com.ExecuteNonQuery();
-                        pgb.Increment(1);
-                        sydeliaCargadas++;
-                        // The label shows the running count, for example "3 Posiciones cargadas"
-                        // after the third row.
-                        sydelia_insertadas.Text = sydeliaCargadas.ToString() + " Posiciones cargadas";
-                    }
-                }
-                catch (Exception)
-                {
-                    // A failed row stops the load, and the caller must learn of it.
-                    throw;
+                    // Parameters are cleared per row because the same command is reused for
+                    // every insert.
+                    com.Parameters.Clear();
+                    com.Parameters.AddWithValue("Posicion", posicion.Posicion);
+                    com.Parameters.AddWithValue("anexo", posicion.Anexo);
+                    com.ExecuteNonQuery();
+                    pgb.Increment(1);
+                    sydeliaCargadas++;
+                    // The label shows the running count, for example "3 Posiciones cargadas"
+                    // after the third row.
+                    sydelia_insertadas.Text = sydeliaCargadas.ToString() + " Posiciones cargadas";
                 }
             }
         }
